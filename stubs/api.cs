@@ -2,6 +2,9 @@
 // that CallArgumentParser calls.
 using System;
 
+// The lower-case name is the library's own, which the callers use.
+#pragma warning disable CS8981
+
 namespace valtelix.api
 {
 	public static class api
