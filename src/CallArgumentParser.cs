@@ -19,30 +19,30 @@ namespace Tools.extend
 			String tmpParameter = argParameter;
 			if (!(valtelix.api.api.isEmpty(tmpParameter)))
 			{
-				int m1 = 0;
-				int m2 = 0;
-				int m3 = tmpParameter.Length;
-				for (int i = 0; i < m3; i++)
+				int tmpState = 0;
+				int tmpDepth = 0;
+				int tmpLength = tmpParameter.Length;
+				for (int i = 0; i < tmpLength; i++)
 				{
 					String tmpStr = tmpParameter.Substring(i, 1);
 					// The last character always closes the current argument, whatever the state;
 					// in state 0 it starts a new one-character argument.
-					if (m3 - 1 == i)
+					if (tmpLength - 1 == i)
 					{
-						if (m1 == 0)
+						if (tmpState == 0)
 							tmpStringTemp = "";
 						tmpStringTemp += tmpStr;
 						tmpStringList = tmpStringList + tmpStringTemp.Trim() + tmpDataSeparate;
 					}
 					else
 					{
-						if (!(m1 == 0))
+						if (tmpState != 0)
 						{
-							switch (m1)
+							switch (tmpState)
 							{
 								case 1:
 									if (tmpStr == "\"")
-										m1 = 11;
+										tmpState = 11;
 									tmpStringTemp += tmpStr;
 									break;
 								// State 11 follows a closing quote: a comma ends the argument,
@@ -51,7 +51,7 @@ namespace Tools.extend
 								case 11:
 									if (tmpStr == ",")
 									{
-										m1 = 0;
+										tmpState = 0;
 										tmpStringList = tmpStringList + tmpStringTemp.Trim() + tmpDataSeparate;
 									}
 									else
@@ -62,7 +62,7 @@ namespace Tools.extend
 										}
 										else
 										{
-											m1 = 1;
+											tmpState = 1;
 											tmpStringTemp += tmpStr;
 										}
 									}
@@ -70,14 +70,14 @@ namespace Tools.extend
 								case 2:
 									if (tmpStr == "(")
 									{
-										m2++;
+										tmpDepth++;
 										tmpStringTemp += tmpStr;
 									}
 									else
 									{
 										if (tmpStr == ")")
 										{
-											m2 = m2 - 1;
+											tmpDepth = tmpDepth - 1;
 											tmpStringTemp += tmpStr;
 										}
 										else
@@ -86,11 +86,11 @@ namespace Tools.extend
 											{
 												// Only a comma at paren depth zero ends an unquoted
 												// argument, so "f(a,b)" stays one argument.
-												if (m2 != 0)
+												if (tmpDepth != 0)
 													tmpStringTemp += tmpStr;
 												else
 												{
-													m1 = 0;
+													tmpState = 0;
 													tmpStringList = tmpStringList + tmpStringTemp.Trim() + tmpDataSeparate;
 												}
 											}
@@ -105,15 +105,15 @@ namespace Tools.extend
 						{
 							if (tmpStr == "\"")
 							{
-								m1 = 1;
+								tmpState = 1;
 								tmpStringTemp = tmpStr;
 							}
 							else
 							{
 								if (tmpStr != " ")
 								{
-									m1 = 2;
-									m2 = 0;
+									tmpState = 2;
+									tmpDepth = 0;
 									tmpStringTemp = tmpStr;
 								}
 								// Leading spaces between arguments are skipped and not kept.
