@@ -10,7 +10,7 @@ namespace Tools.extend
 	{
 		public static String[] getParameterAry (String argParameter)
 		{
-			String[] tmpString = null;
+			String[] tmpParameterAry = null;
 			String tmpStringList = "";
 			String tmpStringTemp = "";
 			// Marker used to join arguments internally; an argument containing this exact text
@@ -128,11 +128,11 @@ namespace Tools.extend
 					// Strips the marker appended after the last argument so the split leaves no
 					// trailing empty entry.
 					tmpStringList = valtelix.api.api.getLRStr(tmpStringList, tmpDataSeparate, "leftr");
-					tmpString = valtelix.api.api.split(tmpStringList, tmpDataSeparate);
+					tmpParameterAry = valtelix.api.api.split(tmpStringList, tmpDataSeparate);
 				}
 			}
 			// Null when the input is empty or no argument was collected.
-			return tmpString;
+			return tmpParameterAry;
 		}
 		
 		public static String cvalue (String argString)
