@@ -16,15 +16,14 @@ namespace Tools.extend
 			// Marker used to join arguments internally; an argument containing this exact text
 			// would be split apart.
 			String tmpDataSeparate = "{$}a{$}b{$}c{$}d{$}e{$}";
-			String tmpParameter = argParameter;
-			if (!(valtelix.api.api.isEmpty(tmpParameter)))
+			if (!(valtelix.api.api.isEmpty(argParameter)))
 			{
 				int tmpState = 0;
 				int tmpDepth = 0;
-				int tmpLength = tmpParameter.Length;
+				int tmpLength = argParameter.Length;
 				for (int i = 0; i < tmpLength; i++)
 				{
-					String tmpStr = tmpParameter.Substring(i, 1);
+					String tmpStr = argParameter.Substring(i, 1);
 					// The last character always closes the current argument, whatever the state;
 					// in state 0 it starts a new one-character argument.
 					if (tmpLength - 1 == i)
