@@ -109,16 +109,14 @@ namespace Tools.extend
 							}
 							else
 							{
+								// Leading spaces between arguments are skipped and not kept.
 								if (tmpStr != " ")
 								{
 									tmpState = 2;
 									tmpDepth = 0;
 									tmpStringTemp = tmpStr;
 								}
-								// Leading spaces between arguments are skipped and not kept.
-								continue;
 							}
-							continue;
 						}
 					}
 				}
