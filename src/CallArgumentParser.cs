@@ -10,7 +10,7 @@ namespace Tools.extend
 	{
 		public static String[] getParameterAry (String argParameter)
 		{
-			String[] tmpParameterAry = null;
+			String[] tmpString = null;
 			String tmpStringList = "";
 			String tmpStringTemp = "";
 			// Marker used to join arguments internally; an argument containing this exact text
@@ -125,11 +125,11 @@ namespace Tools.extend
 					// Strips the marker appended after the last argument so the split leaves no
 					// trailing empty entry.
 					tmpStringList = valtelix.api.api.getLRStr(tmpStringList, tmpDataSeparate, "leftr");
-					tmpParameterAry = valtelix.api.api.split(tmpStringList, tmpDataSeparate);
+					tmpString = valtelix.api.api.split(tmpStringList, tmpDataSeparate);
 				}
 			}
 			// Null when the input is empty or no argument was collected.
-			return tmpParameterAry;
+			return tmpString;
 		}
 		
 		public static String cvalue (String argString)
